@@ -53,10 +53,12 @@ namespace Valtanix.FilteredLoggerConfigurator
 		{
 			if ( config != null )
 			{
+				config.UpdatedExternally -= OnConfigUpdatedExternally;
 				Log.RemoveConfig( config );
 			}
 
 			config = Core.Config.GetDeserializedPropertyTree<LoggerOutputConfig>( "logger" );
+			config.UpdatedExternally += OnConfigUpdatedExternally;
 			InitializeConfig();
 		}
 

@@ -1,0 +1,6 @@
+namespace Valtanix.FilteredLogger.Output
+{
+	public class UnityOutput
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using Valtanix.FilteredLogger.Config;
+
+namespace Valtanix.FilteredLoggerConfigurator
+{
+	public interface ILoggerConfiguratorService
+	{
+		ILoggerOutputConfig LoggerOutputConfig { get; }
+	}
+}

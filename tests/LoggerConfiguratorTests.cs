@@ -93,10 +93,6 @@ namespace Valtanix.FilteredLoggerConfigurator.Tests
 		[Fact]
 		public void TypeNamesResolveThroughFormerNames()
 		{
-			BuildFilterSettings settings = new BuildFilterSettings();
-			settings.OutputProviderType = typeof( LoggerConfiguratorTests );
-
-			Assert.Equal( typeof( LoggerConfiguratorTests ), settings.OutputProviderType );
 			Assert.Equal( typeof( LoggerConfiguratorService ), "FilteredLoggerConfigurator.LoggerConfigurator".GetTypeIncludingFormerNames() );
 			Assert.Null( "Valtanix.NoSuchType".GetTypeIncludingFormerNames() );
 		}

@@ -80,7 +80,7 @@ namespace Valtanix.FilteredLoggerConfigurator.Tests
 		public void LoadedTreeIsValidatedJoinsAllCategoriesAndFollowsBuild()
 		{
 			Core.Config.Load( "{ 'logger': { 'releaseBuildFilterSettings': { 'outputType': 'FilteredLogger.Output.UnityOutput' }, 'devBuildFilterSettings': { 'typeFilter': 'Error' }, 'predefinedCategories': { 'categories': [ { 'name': 'A' } ] }, 'customCategories': [ { 'name': 'B' } ], 'groupedCategories': [ { 'categories': [ { 'name': 'C' } ] }, { 'categories': [ { 'name': 'D' } ] } ] } }" );
-			LoggerOutputConfig config = Core.Config.GetDeserializedPropertyTree<LoggerOutputConfig>( "logger" );
+			LoggerOutputConfig config = Core.Config.GetDeserializedPropertyTree<LoggerOutputConfig>( LoggerOutputConfig.ConfigKey );
 
 			Debug.isDebugBuild = false;
 			Assert.Equal( typeof( UnityOutput ), config.OutputProviderType );

@@ -27,7 +27,7 @@ namespace Valtanix.FilteredLoggerConfigurator
 				return;
 			}
 
-			config = Core.Config.GetDeserializedPropertyTree<LoggerOutputConfig>( "logger" );
+			config = Core.Config.GetDeserializedPropertyTree<LoggerOutputConfig>( FilteredLoggerConfigurator.LoggerOutputConfig.ConfigKey );
 
 			config.UpdatedExternally += OnConfigUpdatedExternally;
 			
@@ -57,7 +57,7 @@ namespace Valtanix.FilteredLoggerConfigurator
 				Log.RemoveConfig( config );
 			}
 
-			config = Core.Config.GetDeserializedPropertyTree<LoggerOutputConfig>( "logger" );
+			config = Core.Config.GetDeserializedPropertyTree<LoggerOutputConfig>( FilteredLoggerConfigurator.LoggerOutputConfig.ConfigKey );
 			config.UpdatedExternally += OnConfigUpdatedExternally;
 			InitializeConfig();
 		}
